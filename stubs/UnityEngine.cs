@@ -134,9 +134,9 @@ public class Collider2D : Component
 
     void FixedUpdate()
     {
+        var a = transform.position;
         foreach (var other in GameObject.all.Select(g => g.GetComponent<Collider2D>()).Where(c => c && c != this))
         {
-            var a = transform.position;
             var b = other.transform.position;
             var overlap = Math.Abs(a.x - b.x) < 1 && Math.Abs(a.y - b.y) < 1;
             gameObject.SendMessage(overlap ? touching.Add(other) ? "OnTriggerEnter2D" : "OnTriggerStay2D" : touching.Remove(other) ? "OnTriggerExit2D" : "", other);

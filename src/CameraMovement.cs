@@ -9,7 +9,7 @@ public class CameraMovement : MonoBehaviour {
         // Half the screen height at 100 pixels per unit, so 1080 pixels gives a size of 5.4.
         cam.orthographicSize = Screen.height / 100f / 2f;
         if (follow) {
-            transform.position = Vector3.Lerp(transform.position, follow.position, 0.1f) + new Vector3(0f, 0.08f, - 10f);
+            transform.position = Vector3.Lerp(transform.position, follow.position + new Vector3(0f, 0.08f, - 10f), 0.1f);
         }
     }
 }

@@ -8,6 +8,15 @@ public class EnterDoor : MonoBehaviour
     public Transform target;
     public GameObject player;
     public Transform[] spawnPoint;
+    private bool inside;
+
+    void Update()
+    {
+        if (inside && Input.GetKeyDown("f"))
+        {
+            SceneManager.LoadScene(sceneName);
+        }
+    }
 
     void OnLevelWasLoaded()
     {
@@ -15,17 +24,13 @@ public class EnterDoor : MonoBehaviour
     }
 
     /// <summary>
-    /// Only fires on the frame the player enters, so it needs F pressed on that same frame.
+    /// Only fires on the step the player enters.
     /// </summary>
     void OnTriggerEnter2D(Collider2D collider)
     {
         if (collider.CompareTag("Player"))
         {
-            if (Input.GetKeyDown("f"))
-            {
-                SceneManager.LoadScene(sceneName);
-            }
-            
+            inside = true;
         }
     }
 
@@ -37,10 +42,7 @@ public class EnterDoor : MonoBehaviour
     {
         if (collider.tag == "Player")
         {
-            if (Input.GetKeyDown("f"))
-            {
-                SceneManager.LoadScene(sceneName);
-            }
+            inside = true;
         }
     }
 
@@ -48,7 +50,7 @@ public class EnterDoor : MonoBehaviour
     {
         if (collider.tag == "Player")
         {
-
+            inside = false;
         }
     }
 }

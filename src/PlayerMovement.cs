@@ -40,7 +40,7 @@ public class PlayerMovement : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.Space))
         {
             transform.localRotation = Quaternion.Euler(0, 0, 0);
-            Player.AddForce(new Vector2(0, 100));
+            Player.AddForce(new Vector2(0, 100), ForceMode2D.Impulse);
         }
         
     }
@@ -75,9 +75,9 @@ public class PlayerMovement : MonoBehaviour
         }
         else
         {
-            // eulerAngles gives z in the range 0 to 360, so a tilt to the left shows as a value
-            // above 90.
-            if (rotationAmount.z > 90)
+            // eulerAngles gives z in the range 0 to 360, so a tilt to the right shows as a value
+            // near 360.
+            if (rotationAmount.z > 90 && rotationAmount.z < 270)
             {
                 rotationAmount.z = Mathf.Clamp(0, 0, 0);
                 transform.rotation = Quaternion.Euler(rotationAmount);

@@ -121,10 +121,15 @@ public class Animator : Component
     public float GetFloat(string name) => floats.GetValueOrDefault(name);
 }
 
+public enum ForceMode2D
+{
+    Impulse
+}
+
 public class Rigidbody2D : Component
 {
     public Vector2 velocity;
-    public void AddForce(Vector2 force) => velocity = new(velocity.x + force.x * 0.02f, velocity.y + force.y * 0.02f);
+    public void AddForce(Vector2 force, ForceMode2D mode) => velocity = new(velocity.x + force.x, velocity.y + force.y);
     void FixedUpdate() => transform.position += new Vector3(velocity.x * 0.02f, velocity.y * 0.02f, 0);
 }
 

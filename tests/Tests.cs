@@ -14,7 +14,7 @@ public class Tests
         player.position = new(10, 0, 0);
         Program.Frame(0, 0);
         Assert.Equal(5.4f, camera.GetComponent<Camera>().orthographicSize);
-        Assert.Equal(new(1, 0.08f, -10), camera.position);
+        Assert.Equal(new(1, 0.008f, -1), camera.position);
     }
 
     [Fact]
@@ -25,7 +25,7 @@ public class Tests
         Assert.Equal(-1, player.localScale.x);
         Program.Frame(0, 0, "space");
         Program.Frame(0, 0);
-        Assert.Equal(new(-0.04f, 0.08f, 0), player.position);
+        Assert.Equal(new(-0.04f, 2.04f, 0), player.position);
     }
 
     [Fact]
@@ -34,7 +34,6 @@ public class Tests
         Program.Frame(0, 0, "f");
         Assert.Equal("Town", Program.scene);
         player.position = new(5.5f, 0, 0);
-        Program.Frame(0, 0);
         Program.Frame(0, 0, "f");
         Program.Frame(0, 0, "f");
         Assert.Equal(new(6, 0, 0), player.position);
@@ -43,7 +42,7 @@ public class Tests
     [Fact]
     public void TiltAboveNinetyOrOutsideTheMiddleIsReset()
     {
-        foreach (var (x, tilt, kept) in new[] { (0, 30, 30), (0, -30, 0), (6, 30, 0) })
+        foreach (var (x, tilt, kept) in new[] { (0, -30, 330), (0, 120, 0), (6, 30, 0) })
         {
             player.position = new(x, 0, 0);
             player.rotation = Quaternion.Euler(0, 0, tilt);

@@ -79,13 +79,13 @@ public class PlayerMovement : MonoBehaviour
             // near 360.
             if (rotationAmount.z > 90 && rotationAmount.z < 270)
             {
-                rotationAmount.z = Mathf.Clamp(0, 0, 0);
+                rotationAmount.z = 0;
                 transform.rotation = Quaternion.Euler(rotationAmount);
             }
 
             if (rotationAmount.z < -90)
             {
-                rotationAmount.z = Mathf.Clamp(0, 0, 0);
+                rotationAmount.z = 0;
                 transform.rotation = Quaternion.Euler(rotationAmount);
             }
 

@@ -31,7 +31,6 @@ public static class Screen
 public static class Mathf
 {
     public static float Abs(float value) => Math.Abs(value);
-    public static float Clamp(float value, float min, float max) => Math.Clamp(value, min, max);
 }
 
 public struct Vector2(float x, float y)

@@ -65,7 +65,7 @@ public class PlayerMovement : MonoBehaviour
     /// Outside x from -4 to 5 the player is always stood upright; inside, a tilt above 90 degrees
     /// is reset.
     /// </summary>
-    void RotatePlayerZaxis(float horizonal)
+    void RotatePlayerZaxis(float horizontal)
     {
         var rotationAmount = gameObject.transform.rotation.eulerAngles;
         var position = transform.localPosition;

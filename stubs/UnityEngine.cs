@@ -143,7 +143,14 @@ public class Collider2D : Component
         {
             var b = other.transform.position;
             var overlap = Math.Abs(a.x - b.x) < 1 && Math.Abs(a.y - b.y) < 1;
-            gameObject.SendMessage(overlap ? touching.Add(other) ? "OnTriggerEnter2D" : "OnTriggerStay2D" : touching.Remove(other) ? "OnTriggerExit2D" : "", other);
+            if (overlap)
+            {
+                gameObject.SendMessage(touching.Add(other) ? "OnTriggerEnter2D" : "OnTriggerStay2D", other);
+            }
+            else if (touching.Remove(other))
+            {
+                gameObject.SendMessage("OnTriggerExit2D", other);
+            }
         }
     }
 }
